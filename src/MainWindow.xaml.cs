@@ -51,13 +51,13 @@ namespace ThrottleQuadrant_Profiler
         /// Starts the profiler, or closes the window if another instance is already running
         /// </summary>
         /// <param name="e"></param>
-        protected override void OnSourceInitialized(System.EventArgs e)
+        protected override void OnSourceInitialized(EventArgs e)
         {
             base.OnSourceInitialized(e);
 
             // A zero wait never blocks. It succeeds for the thread that already owns the mutex and
             // fails while another process holds it.
-            if (!m_singleInstanceMutex.WaitOne(System.TimeSpan.Zero, true))
+            if (!m_singleInstanceMutex.WaitOne(TimeSpan.Zero, true))
             {
                 // This runs before m_profilerControl is assigned, so OnClosing sees it as null.
                 Close();
